@@ -49,10 +49,10 @@ public class Teleport : MonoBehaviour {
                     other.gameObject.transform.position = teleports[2].gameObject.transform.position;
                     break;
             }
+            movingCharacter = true;
+            // The push lasts 0.6 seconds before control returns.
+            Invoke("TurnOffMovement", 0.6f);
         }
-        movingCharacter = true;
-        // The push lasts 0.6 seconds before control returns.
-        Invoke("TurnOffMovement", 0.6f);
 	}
 
     void OnTriggerExit2D(Collider2D other)
